@@ -16,12 +16,12 @@ namespace ManDressEvidence
         {
             Dress d = new Dress();
             String[] items = line.Split(';');
-            if (items.Length != 2)
+            if (items.Length < 2)
             {
                 throw new System.FormatException("Invalid input line format.");
             }
-            d.Name = items[0];
-            d.Size = UInt32.Parse(items[1]);
+            d.Name = String.Join(";", items, 0, items.Length - 1);
+            d.Size = UInt32.Parse(items[items.Length - 1]);
 
             return d;
         }

@@ -18,8 +18,9 @@ namespace ManDressEvidence.Tests
                 {
                     writer.WriteLine(new Dress { Name = "Cert", Size = 180 });
                     writer.WriteLine(new Dress { Name = "Princezna", Size = 165 });
+                    writer.WriteLine(new Dress { Name = "Kral;koruna", Size = 190 });
                 }
-                Assert.Equal(new[] { "Cert;180", "Princezna;165" }, File.ReadAllLines(filename));
+                Assert.Equal(new[] { "Cert;180", "Princezna;165", "Kral;koruna;190" }, File.ReadAllLines(filename));
 
                 // jako MainWindow.LoadData
                 List<Dress> dresses = new List<Dress>();
@@ -31,11 +32,13 @@ namespace ManDressEvidence.Tests
                         dresses.Add(Dress.parse(line));
                     }
                 }
-                Assert.Equal(2, dresses.Count);
+                Assert.Equal(3, dresses.Count);
                 Assert.Equal("Cert", dresses[0].Name);
                 Assert.Equal(180u, dresses[0].Size);
                 Assert.Equal("Princezna", dresses[1].Name);
                 Assert.Equal(165u, dresses[1].Size);
+                Assert.Equal("Kral;koruna", dresses[2].Name);
+                Assert.Equal(190u, dresses[2].Size);
             }
             finally
             {
@@ -44,7 +47,7 @@ namespace ManDressEvidence.Tests
         }
 
         [Fact]
-        public void LineWithoutOneSeparatorIsRejected()
+        public void MalformedLineIsRejected()
         {
             Assert.Throws<FormatException>(() => Dress.parse("Cert 180"));
             Assert.Throws<FormatException>(() => Dress.parse("Cert;180;rohy"));
