@@ -31,7 +31,14 @@ namespace ManDressEvidence
             OpenFileDialog dialog = new OpenFileDialog();
             if (dialog.ShowDialog() == true)
             {
-                LoadData(dialog.FileName);
+                try
+                {
+                    LoadData(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Soubor se nepodarilo otevrit: " + ex.Message);
+                }
             }
         }
 
@@ -55,7 +62,14 @@ namespace ManDressEvidence
             SaveFileDialog dialog = new SaveFileDialog();
             if (dialog.ShowDialog() == true)
             {
-                SaveData(dialog.FileName);
+                try
+                {
+                    SaveData(dialog.FileName);
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Soubor se nepodarilo ulozit: " + ex.Message);
+                }
             }
         }
 
