@@ -23,10 +23,10 @@ namespace ManDressEvidence
 
         private void SizeText_LostFocus(object sender, RoutedEventArgs e)
         {
-            UInt32 a;
-            if (UInt32.TryParse(SizeText.Text, out a))
+            UInt32 size;
+            if (UInt32.TryParse(SizeText.Text, out size))
             {
-                SizeSlider.Value = a;
+                SizeSlider.Value = size;
             }
         }
 
